@@ -1,0 +1,10 @@
+// Stands in for the framework that the entities import: only what they use.
+namespace GALREVAN.Framework.Entities.Interfaces
+{
+    using System;
+
+    public interface IApplicationEntity
+    {
+        Guid ApplicationId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stands in for the framework that the entities import: only what they use.
+namespace GALREVAN.Framework.Entities.Interfaces
+{
+    public interface IMetadataContent
+    {
+        string MetaContentType { get; set; }
+        string MetadataContent { get; set; }
+    }
+}
