@@ -14,7 +14,7 @@ namespace GALREVAN.PIM.Entities
         /// <summary>
         /// Starts at 0 rather than null. This initializer runs before the constructor body.
         /// </summary>
-        public int? Order { get; set; } = new int?(0);
+        public int? Order { get; set; } = 0;
 
         public UomUom()
         {
