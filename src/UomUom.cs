@@ -20,7 +20,7 @@ namespace GALREVAN.PIM.Entities
         {
             // Object initializers run after the constructor, so an ApplicationId given there
             // replaces this value.
-            ApplicationId = new Guid();
+            ApplicationId = Guid.Empty;
         }
 
         [Key]
